@@ -50,12 +50,13 @@ namespace CameraDriver_Updater
                         proc.StartInfo.UseShellExecute = false;
 						// cmd finds the script by name in the current working directory.
 						proc.StartInfo.Arguments = @"/c Install_Camera.bat";
-                        proc.Start();
                         proc.EnableRaisingEvents = true;
                         // The handler must belong to the same Updating instance that is shown,
-                        // because that page navigates on to Finish.
+                        // because that page navigates on to Finish. It is attached before the
+                        // start, so a script that ends at once still raises it.
                         var updating = new Updating();
                         proc.Exited += updating.Process_Exited;
+                        proc.Start();
                         this.NavigationService.Navigate(updating);
                     }
                     else
@@ -166,7 +167,10 @@ namespace CameraDriver_Updater
                 {
                     biosName = mo["Name"].ToString();
                 }
+                mo.Dispose();
             }
+            moc.Dispose();
+            mos.Dispose();
             return CompareVersions(biosName, BIOS_CHECK) < 0;
         }
 

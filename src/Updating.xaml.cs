@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Navigation;
 
 namespace CameraDriver_Updater
 {
@@ -16,13 +17,14 @@ namespace CameraDriver_Updater
 
         /// <summary>
         /// Exited fires on a worker thread, so navigation is sent to the UI thread through the
-        /// Dispatcher.
+        /// Dispatcher. The window navigates, because a script that ends at once can exit before
+        /// this page is shown and has a NavigationService.
         /// </summary>
         internal void Process_Exited(object sender, EventArgs e)
         {
             this.Dispatcher.Invoke(() =>
             {
-                this.NavigationService.Navigate(new Uri("Finish.xaml", UriKind.Relative));
+                ((NavigationWindow)Application.Current.MainWindow).Navigate(new Uri("Finish.xaml", UriKind.Relative));
 
             });
         }
