@@ -51,8 +51,7 @@ namespace CameraDriver_Updater
 						// cmd finds the script by name in the current working directory.
 						proc.StartInfo.Arguments = @"/c Install_Camera.bat";
                         proc.EnableRaisingEvents = true;
-                        // The handler must belong to the same Updating instance that is shown,
-                        // because that page navigates on to Finish. It is attached before the
+                        // Updating's handler navigates on to Finish. It is attached before the
                         // start, so a script that ends at once still raises it.
                         var updating = new Updating();
                         proc.Exited += updating.Process_Exited;
