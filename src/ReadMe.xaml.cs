@@ -41,8 +41,7 @@ namespace CameraDriver_Updater
                 if(nowbattery >= THRESHOLD)
                 {
                     // checkBIOS returns true only when the BIOS is older than BIOS_CHECK.
-                    var ret = checkBIOS();
-                    if (!ret)
+                    if (!checkBIOS())
                     {
                         Process proc = new Process();
                         proc.StartInfo.FileName = Environment.GetEnvironmentVariable("ComSpec");
@@ -155,9 +154,8 @@ namespace CameraDriver_Updater
         private static bool checkBIOS()
         {
             string biosName = "";
-            var query = "SELECT * FROM Win32_BIOS";
             var mos = new ManagementObjectSearcher();
-            mos.Query.QueryString = query;
+            mos.Query.QueryString = "SELECT * FROM Win32_BIOS";
             var moc = mos.Get();
 
             foreach (ManagementObject mo in moc)
