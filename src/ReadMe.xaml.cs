@@ -40,8 +40,7 @@ namespace CameraDriver_Updater
                 float nowbattery = status.BatteryLifePercent * 100;
                 if(nowbattery >= THRESHOLD)
                 {
-                    // checkBIOS returns true only when the BIOS is older than BIOS_CHECK.
-                    if (!checkBIOS())
+                    if (!IsBIOSOutdated())
                     {
                         Process proc = new Process();
                         proc.StartInfo.FileName = Environment.GetEnvironmentVariable("ComSpec");
@@ -151,7 +150,7 @@ namespace CameraDriver_Updater
         /// If several BIOS entries exist, the last non-null Name wins. If there are none, the name
         /// stays empty, which counts as older.
         /// </summary>
-        private static bool checkBIOS()
+        private static bool IsBIOSOutdated()
         {
             string biosName = "";
             var mos = new ManagementObjectSearcher();
