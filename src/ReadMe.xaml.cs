@@ -88,28 +88,28 @@ namespace CameraDriver_Updater
 		/// The result's sign orders the versions. A string fallback can return values other than
 		/// ±1. An empty version ranks below any non-empty one.
 		/// </summary>
-		private static int CompareVersions(string localVersion, string siteVersion)
+		private static int CompareVersions(string localVersion, string requiredVersion)
 		{
 			if (string.IsNullOrEmpty(localVersion))
 			{
-				if (string.IsNullOrEmpty(siteVersion))
+				if (string.IsNullOrEmpty(requiredVersion))
 				{
 					return 0;
 				}
 				return -1;
 			}
-			else if (string.IsNullOrEmpty(siteVersion))
+			else if (string.IsNullOrEmpty(requiredVersion))
 			{
 				return 1;
 			}
 
 			int cmp = 0;
 			string[] localVersionParts = localVersion.Split(VersionSeparator);
-			string[] siteVersionParts = siteVersion.Split(VersionSeparator);
+			string[] requiredVersionParts = requiredVersion.Split(VersionSeparator);
 
 			for (int i = 0; i < localVersionParts.Length; i++)
 			{
-				if (siteVersionParts.Length <= i)
+				if (requiredVersionParts.Length <= i)
 				{
 					cmp = 1;
 					break;
@@ -118,17 +118,17 @@ namespace CameraDriver_Updater
 				try
 				{
 					ulong localPart = Convert.ToUInt64(localVersionParts[i]);
-					ulong sitePart = Convert.ToUInt64(siteVersionParts[i]);
-					if (localPart != sitePart)
+					ulong requiredPart = Convert.ToUInt64(requiredVersionParts[i]);
+					if (localPart != requiredPart)
 					{
-						cmp = localPart < sitePart ? -1 : 1;
+						cmp = localPart < requiredPart ? -1 : 1;
 						break;
 					}
 				}
 				catch
 				{
 					// Parts that are not numbers are compared as text, ignoring case.
-					int c = string.Compare(localVersionParts[i], siteVersionParts[i], true);
+					int c = string.Compare(localVersionParts[i], requiredVersionParts[i], true);
 					if (c != 0)
 					{
 						cmp = c;
@@ -139,7 +139,7 @@ namespace CameraDriver_Updater
 
 			// If one version is a prefix of the other, the shorter one is older. For example,
 			// "05.03.40" is older than "05.03.40.0311".
-			if (cmp == 0 && localVersionParts.Length < siteVersionParts.Length)
+			if (cmp == 0 && localVersionParts.Length < requiredVersionParts.Length)
 			{
 				cmp = -1;
 			}
