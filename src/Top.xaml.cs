@@ -16,8 +16,7 @@ namespace CameraDriver_Updater
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            // WPF resolves resource URIs without regard to case, so this reaches ReadMe.xaml.
-            this.NavigationService.Navigate(new Uri("Readme.xaml", UriKind.Relative));
+            this.NavigationService.Navigate(new Uri("ReadMe.xaml", UriKind.Relative));
 		}
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
